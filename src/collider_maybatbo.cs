@@ -1,0 +1,71 @@
+using UnityEngine;
+
+public class collider_maybatbo : MonoBehaviour {
+	public Sprite img_chet_xanh;
+	public Sprite img_chet_do;
+	public int count = 0;
+	public Sprite img_next;
+	public GameObject next_level3_2;
+	public GameObject icon;
+	public controll_nhanvat coltroll;
+	public int intMouse = 0;
+	public int intButton = 0;
+	public int intMuiten = 0;
+	public GameObject bo;
+	// Use this for initialization
+	void Start () {
+		coltroll = GameObject.FindGameObjectWithTag("body").GetComponent<controll_nhanvat>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Ten kills finish the stage; resetting count and deactivating this object keep it from
+		// running again.
+		if(count==10){
+			count =0;
+			coltroll.intMouse=0;
+			coltroll.intMuiten=0;
+			coltroll.intButton=0;
+			gameObject.SetActive(false);
+			icon.gameObject.SetActive(true);
+			next_level3_2.gameObject.GetComponent<Animator>().enabled = true;
+			next_level3_2.gameObject.GetComponent<SpriteRenderer>().sprite = img_next;
+			GameObject dau_ = GameObject.Find("dau_");
+			dau_.GetComponent<Animator>().enabled = true;
+			Invoke("chamche2",1f);
+		}
+	}
+	/// <summary>
+	/// Removes ban one second after the finish.
+	/// </summary>
+	void chamche2(){
+		GameObject ban = GameObject.Find("ban");
+		Destroy(ban);
+	}
+	void chamche(){
+		Destroy(bo.gameObject);
+	}
+	void OnTriggerEnter2D(Collider2D other) {
+		// Green and red bugs count the same; only the dead sprite differs. bo is set before
+		// chamche runs, so the delayed Destroy removes this bug.
+		if(other.gameObject.tag=="bo_xanh"){
+			GetComponent<AudioSource>().Play();
+			other.GetComponent<Animator>().enabled = false;
+			other.GetComponent<SpriteRenderer>().sprite = img_chet_xanh;
+			count++;
+			Invoke("chamche",0.5f);
+			bo = other.gameObject;
+			bo.gameObject.GetComponent<Collider2D>().enabled=false;
+		}
+		if(other.gameObject.tag=="bo_do"){
+			GetComponent<AudioSource>().Play();
+			other.GetComponent<Animator>().enabled = false;
+			other.GetComponent<SpriteRenderer>().sprite = img_chet_do;
+			Invoke("chamche",0.5f);
+			count++;
+			bo = other.gameObject;
+			bo.gameObject.GetComponent<Collider2D>().enabled=false;
+		}
+		
+	}
+}
