@@ -60,6 +60,8 @@ public class click_levelup : MonoBehaviour {
 		if(load_diem.tongdiem>=load_diem.levelup){
 			GameObject unlock=GameObject.Find("unlock_level");
 			unlock.GetComponent<Animator>().Play("bangdiem");
+			load_diem.level++ ;
+			load_GM.intScene++ ;
 		}
 
 	}

@@ -272,6 +272,8 @@ public class load_diem : MonoBehaviour {
 		else
 		{
 			// 1000 or more shows 999.
+			num2.SetActive(true);
+			num3.SetActive(true);
 			num1.GetComponent<SpriteRenderer>().sprite=newSprite[9] ;	
 			num2.GetComponent<SpriteRenderer>().sprite=newSprite[9] ;
 			num3.GetComponent<SpriteRenderer>().sprite=newSprite[9] ;	
