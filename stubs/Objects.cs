@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's object model (Object, GameObject, Component, Behaviour,
 // MonoBehaviour, Transform): only the members that the game's scripts, iTween, the example and
 // the tests use, behaving as in Unity where the scripts rely on it.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,7 +62,6 @@ namespace UnityEngine
         }
 
         public T AddComponent<T>() where T : Component, new() => Engine.Attach(this, new T());
-        public Component AddComponent(Type type) => Engine.Attach(this, (Component)Activator.CreateInstance(type));
         public T GetComponent<T>() where T : class => components.OfType<T>().FirstOrDefault();
 
         static IEnumerable<GameObject> Active => Engine.objects.Where(g => g.activeInHierarchy).ToList();
@@ -77,7 +75,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
         public override string name { get => gameObject.name; set => gameObject.name = value; }
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         internal override bool gone => destroyed || gameObject.destroyed;
 
         public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
