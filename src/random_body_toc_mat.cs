@@ -6,7 +6,7 @@ using UnityEngine;
 public class random_body_toc_mat : MonoBehaviour {
 	public static int kieu_body ;
 	public int sokieu ;
-	void Start () {
+	void Awake () {
 		kieu_body=Random.Range(1,sokieu+1) ;
 	}
 }

@@ -1,5 +1,5 @@
 // The host's side of the Unity engine stand-in (no Unity API): it holds the scene's objects,
-// steps frames in Unity's order, presses, moves and releases the pointer, clears the scene, and
+// steps frames in Unity's order (Awake for every script before any Start), presses, moves and releases the pointer, clears the scene, and
 // holds a builder a scene name for Application.LoadLevel.
 using System;
 using System.Collections;
@@ -86,12 +86,18 @@ namespace UnityEngine
             Step();
         }
 
-        /// <summary>One frame: time, Start, physics, the pointer, Update, Invokes and coroutines, destroys, a scene load.</summary>
+        /// <summary>One frame: time, Awake, Start, physics, the pointer, Update, Invokes and coroutines, destroys, a scene load.</summary>
         public static void Step()
         {
             now += frame;
             Time.time = (float)now;
             Time.deltaTime = frame;
+            foreach (MonoBehaviour b in Behaviours())
+                if (!b.awoken && !b.gone && b.gameObject.activeInHierarchy)
+                {
+                    b.awoken = true;
+                    Send(b, "Awake");
+                }
             foreach (MonoBehaviour b in Behaviours())
                 if (!b.started && b.enabled && !b.gone && b.gameObject.activeInHierarchy)
                 {

@@ -98,7 +98,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        internal bool started;
+        internal bool awoken, started;
 
         /// <summary>Calls the named method after that much game time, even on an inactive object.</summary>
         public void Invoke(string methodName, float time) =>

@@ -130,14 +130,13 @@ public class MenuTests : Game
 		var seen = new HashSet<int>();
 		for (int i = 0; i < 40; i++)
 		{
+			GameObject head = Add(Make("dau"), new load_dau { dau = new[] { Sprite("1"), Sprite("2"), Sprite("3") } }).gameObject;
 			Add(Make("random"), new random_body_toc_mat { sokieu = 3 });
 			Engine.Step();
 			seen.Add(random_body_toc_mat.kieu_body);
+			Assert.Equal(random_body_toc_mat.kieu_body.ToString(), Sr(head).sprite?.name);
 		}
 		Assert.Equal(new[] { 1, 2, 3 }, seen.OrderBy(k => k));
-		GameObject head = Add(Make("dau"), new load_dau { dau = new[] { Sprite("1"), Sprite("2"), Sprite("3") } }).gameObject;
-		Engine.Step();
-		Assert.Equal(random_body_toc_mat.kieu_body.ToString(), Sr(head).sprite.name);
 	}
 
 	[Fact]
