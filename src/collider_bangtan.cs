@@ -28,9 +28,11 @@ public class collider_bangtan : MonoBehaviour {
 	
 	/// <summary>
 	/// Touching bang plays its sound, resets the cursor and shows the next stage two seconds later.
+	/// Turning bang's collider off keeps the touch from counting again on every later frame.
 	/// </summary>
 	void OnTriggerStay2D(Collider2D other){
 		if(other.name=="bang"){
+			other.GetComponent<Collider2D>().enabled=false;
 			other.gameObject.GetComponent<AudioSource>().Play();
 			control.intMouse =0 ;
 			iTween.FadeTo(other.gameObject,1,0);

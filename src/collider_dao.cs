@@ -18,9 +18,9 @@ public class collider_dao : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Zero means every thread is cut; complete sets count to -1, which stops this check after
-		// the 0.1 s delay.
-		if(count== 0){
+		// Zero means every thread is cut; complete is scheduled once (not while one is pending) and
+		// sets count to -1, which stops this check after the 0.1 s delay.
+		if(count== 0 && !IsInvoking("complete")){
 			Invoke("complete",0.1f);		
 		}
 	}

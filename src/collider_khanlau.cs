@@ -22,8 +22,9 @@ public class collider_khanlau : MonoBehaviour {
 			maskObj.GetComponent<Collider2D>().enabled=true;
 		}
 		// On reaching countCollision the cloth disables its own collider, so count cannot pass it;
-		// complete sets countCollision to -1 so this stops matching.
-		if(count==countCollision){
+		// this runs once, not while complete is pending, and complete sets countCollision to -1 so
+		// this stops matching.
+		if(count==countCollision && !IsInvoking("complete")){
 			Invoke("complete",0.1f);
 			GetComponent<Collider2D>().enabled=false;
 			// Needs eye_1/body/mat with an Animator.

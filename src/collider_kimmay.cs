@@ -1,10 +1,12 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class collider_kimmay : MonoBehaviour {
 	public GameObject icon;
 	public GameObject[] chi;
 	public int count = 0;
 	public GameObject i;
+	private Queue<GameObject> listChi = new Queue<GameObject>();
 	public GameObject vetcat;
 	public Sprite vetcat_img;
 	public controll_nhanvat coltroll;
@@ -32,7 +34,7 @@ public class collider_kimmay : MonoBehaviour {
 		vetcat.gameObject.GetComponent<SpriteRenderer>().sprite = vetcat_img;
 	}
 	void chamtre(){
-		i.transform.FindChild("kim").gameObject.SetActive(false);
+		listChi.Dequeue().transform.FindChild("kim").gameObject.SetActive(false);
 		coltroll.intMouse= m;
 	}
 
@@ -46,6 +48,7 @@ public class collider_kimmay : MonoBehaviour {
 				coltroll.intMuiten = 0;
 			}
 			i = other.gameObject;
+			listChi.Enqueue(i);
 			// intMouse stays 0 during the one-second needle animation; chamtre restores it from m.
 			coltroll.intMouse = 0;
 			iTween.FadeTo(other.gameObject,1,0f);

@@ -1,11 +1,14 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class collider_lothuuoc : MonoBehaviour {
 	public GameObject icon;
 	public GameObject Oother;
+	private Queue<GameObject> listOther = new Queue<GameObject>();
 	public string collisionName;
 	/// <summary>
-	/// Static, so all instances share one count; complete resets it to 0.
+	/// Static, so all instances share one count; complete resets it to 0, and so does leaving the
+	/// scene (OnDestroy), so a new visit starts from 0.
 	/// </summary>
 	public static int count = 0;
 	public controll_nhanvat control;
@@ -26,14 +29,17 @@ public class collider_lothuuoc : MonoBehaviour {
 		control.intMouse=intMouse;
 		control.intButton=intButton;
 		icon.gameObject.SetActive(true);
-		Oother.gameObject.SetActive(false);
+		listOther.Dequeue().SetActive(false);
 		GameObject dau = GameObject.Find("dau_");
 		dau.GetComponent<Animator>().enabled = true;
 		
 	}
+	void OnDestroy(){
+		count=0;
+	}
 	void chamche(){
 		control.intMouse=2;
-		Oother.gameObject.SetActive(false);
+		listOther.Dequeue().SetActive(false);
 	}
 	/// <summary>
 	/// Uses Stay, not Enter; disabling the collider right away keeps one spot from counting twice.
@@ -45,6 +51,7 @@ public class collider_lothuuoc : MonoBehaviour {
 				control.intMuiten=0;
 			}
 			Oother = other.gameObject;
+			listOther.Enqueue(Oother);
 			other.gameObject.GetComponent<Collider2D>().enabled=false;
 			count++;
 			control.intMouse = 0;

@@ -27,7 +27,8 @@ public class collider_mask : MonoBehaviour {
 			controll_nhanvat.MaskOpacity(maskObj,fromToFade.x,0f);
 			unitOpacity = -(fromToFade.x-fromToFade.y)/countCollision;
 		}
-		if(count==countCollision){
+		// Runs once: not while complete is pending; complete then sets countCollision to -1.
+		if(count==countCollision && !IsInvoking("complete")){
 			Invoke("complete",0.1f);
 			GetComponent<Collider2D>().enabled=false;
 		}

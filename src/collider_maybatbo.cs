@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class collider_maybatbo : MonoBehaviour {
 	public Sprite img_chet_xanh;
@@ -12,6 +13,7 @@ public class collider_maybatbo : MonoBehaviour {
 	public int intButton = 0;
 	public int intMuiten = 0;
 	public GameObject bo;
+	private Queue<GameObject> listBo = new Queue<GameObject>();
 	// Use this for initialization
 	void Start () {
 		coltroll = GameObject.FindGameObjectWithTag("body").GetComponent<controll_nhanvat>();
@@ -43,11 +45,11 @@ public class collider_maybatbo : MonoBehaviour {
 		Destroy(ban);
 	}
 	void chamche(){
-		Destroy(bo.gameObject);
+		Destroy(listBo.Dequeue());
 	}
 	void OnTriggerEnter2D(Collider2D other) {
-		// Green and red bugs count the same; only the dead sprite differs. bo is set before
-		// chamche runs, so the delayed Destroy removes this bug.
+		// Green and red bugs count the same; only the dead sprite differs. Each caught bug waits in
+		// listBo, so each delayed chamche removes its own bug, even when two are caught within 0.5 s.
 		if(other.gameObject.tag=="bo_xanh"){
 			GetComponent<AudioSource>().Play();
 			other.GetComponent<Animator>().enabled = false;
@@ -55,6 +57,7 @@ public class collider_maybatbo : MonoBehaviour {
 			count++;
 			Invoke("chamche",0.5f);
 			bo = other.gameObject;
+			listBo.Enqueue(bo);
 			bo.gameObject.GetComponent<Collider2D>().enabled=false;
 		}
 		if(other.gameObject.tag=="bo_do"){
@@ -64,6 +67,7 @@ public class collider_maybatbo : MonoBehaviour {
 			Invoke("chamche",0.5f);
 			count++;
 			bo = other.gameObject;
+			listBo.Enqueue(bo);
 			bo.gameObject.GetComponent<Collider2D>().enabled=false;
 		}
 		

@@ -16,11 +16,11 @@ public class collider_thia : MonoBehaviour {
 
     void OnTriggerEnter2D(Collider2D other)
     {
-        // Dipping the spoon in the bowl fills it and re-enables the mouth so the next bite can
-        // land.
+        // Dipping the spoon in the bowl fills it, turns the bowl off and re-enables the mouth so
+        // the next bite can land.
         if(other.gameObject.name == "batchao")
         {
-            other.GetComponent<Collider2D>().enabled = true;
+            other.GetComponent<Collider2D>().enabled = false;
             mieng.GetComponent<Collider2D>().enabled = true;
             this.transform.FindChild("miengchao").gameObject.SetActive(true);
         }

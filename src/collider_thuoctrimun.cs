@@ -24,8 +24,9 @@ public class collider_thuoctrimun : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		// Checked every frame. complete sets count to -1, which stops this once complete has run.
-		if(count==0){
+		// Checked every frame; complete is scheduled once (not while one is pending), and it sets
+		// count to -1, which stops this once complete has run.
+		if(count==0 && !IsInvoking("complete")){
 			Invoke("complete",0.3f);
 		}
 	}

@@ -22,8 +22,9 @@ public class collider_trimun : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		// complete sets count to -1, which ends this check once complete has run.
-		if(count==0){
+		// complete is scheduled once (not while one is pending); it sets count to -1, which ends
+		// this check once complete has run.
+		if(count==0 && !IsInvoking("complete")){
 			Invoke("complete",0.3f);
 		}
 	}

@@ -24,6 +24,7 @@ namespace UnityEngine
             public double due;
             public long order;
             public bool coroutine;
+            public string method;
             public Action act;
         }
 
@@ -184,8 +185,8 @@ namespace UnityEngine
             }
         }
 
-        internal static void Later(MonoBehaviour owner, float delay, bool coroutine, Action act) =>
-            pending.Add(new Pending { owner = owner, due = now + delay, order = order++, coroutine = coroutine, act = act });
+        internal static void Later(MonoBehaviour owner, float delay, bool coroutine, Action act, string method = null) =>
+            pending.Add(new Pending { owner = owner, due = now + delay, order = order++, coroutine = coroutine, act = act, method = method });
 
         internal static void Resume(MonoBehaviour owner, IEnumerator routine)
         {
@@ -199,6 +200,7 @@ namespace UnityEngine
             if (target is GameObject g)
             {
                 foreach (Transform child in g.transform.children.ToList()) Remove(child.gameObject);
+                foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().Where(b => b.awoken).ToList()) Send(b, "OnDestroy");
                 g.destroyed = true;
                 objects.Remove(g);
                 g.transform.parent?.children.Remove(g.transform);

@@ -13,7 +13,7 @@ namespace UnityEngine
         internal bool destroyed;
         internal virtual bool gone => destroyed;
 
-        /// <summary>Destroys the object at the end of the frame; a GameObject goes with its children.</summary>
+        /// <summary>Destroys the object at the end of the frame; a GameObject goes with its children, and its scripts that woke get OnDestroy.</summary>
         public static void Destroy(Object obj)
         {
             if (obj != null) Engine.destroying.Add(obj);
@@ -102,7 +102,10 @@ namespace UnityEngine
 
         /// <summary>Calls the named method after that much game time, even on an inactive object.</summary>
         public void Invoke(string methodName, float time) =>
-            Engine.Later(this, time, false, () => Engine.Send(this, methodName));
+            Engine.Later(this, time, false, () => Engine.Send(this, methodName), methodName);
+
+        /// <summary>Whether an Invoke of that method is still pending.</summary>
+        public bool IsInvoking(string methodName) => Engine.pending.Any(p => p.owner == this && p.method == methodName);
 
         /// <summary>Runs the routine up to its first yield at once, then on as its waits come due.</summary>
         public void StartCoroutine(IEnumerator routine) => Engine.Resume(this, routine);

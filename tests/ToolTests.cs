@@ -128,6 +128,9 @@ public class ToolTests : Game
 		Assert.True(Playing(bandage) && show.activeSelf && !close.activeSelf);
 		Assert.Equal(0, body.intMouse);
 		Assert.Same(img, Sr(next).sprite);
+		show.SetActive(false);
+		Engine.Run(1.1f);
+		Assert.False(show.activeSelf);
 	}
 
 	[Fact]
@@ -246,7 +249,7 @@ public class ToolTests : Game
 	public void J32_Stitching()
 	{
 		GameObject cut = Make("vetcat");
-		GameObject[] stitches = Spots("duongchimay", "1", "2");
+		GameObject[] stitches = Spots("duongchimay", "1", "2", "3");
 		foreach (GameObject s in stitches)
 		{
 			iTween.FadeTo(s, 0, 0);
@@ -266,9 +269,11 @@ public class ToolTests : Game
 		Engine.Move(3, 0);
 		Engine.Step();
 		Assert.Equal(0, body.intMuiten);
-		Engine.Run(1.1f);
+		Engine.Move(6, 0);
+		Engine.Run(1.2f);
 		Values(1, 2, 3);
 		Assert.Same(img, Sr(cut).sprite);
+		Assert.False(Child(stitches[1], "kim").activeSelf);
 	}
 
 	[Fact]
@@ -311,9 +316,12 @@ public class ToolTests : Game
 		Assert.Equal((0, 1f), (body.intMouse, Alpha(Child(spots[0], "thuoc"))));
 		Engine.Run(1);
 		Assert.Equal((2, false), (body.intMouse, spots[0].activeSelf));
-		Along(3, 6);
+		Engine.Move(3, 0);
+		Engine.Step();
+		Engine.Move(6, 0);
+		Engine.Run(1.1f);
 		Values(1, 2, 0);
-		Assert.True(icon.activeSelf && Animates(head) && !spots[2].activeSelf);
+		Assert.True(icon.activeSelf && Animates(head) && !spots[1].activeSelf && !spots[2].activeSelf);
 		Assert.Equal(0, collider_lothuuoc.count);
 	}
 
@@ -347,9 +355,11 @@ public class ToolTests : Game
 		Assert.Same(dead, Sr(bugs[0]).sprite);
 		Engine.Run(0.5f);
 		Assert.True(bugs[0] == null);
-		Along(Enumerable.Range(1, 9).Select(i => 3f * i).ToArray());
+		Engine.Move(3, 0);
+		Engine.Step();
+		Along(Enumerable.Range(2, 8).Select(i => 3f * i).ToArray());
 		Values(0, 0, 0);
-		Assert.True(!tool.gameObject.activeSelf && icon.activeSelf && Animates(next) && Animates(head) && dirt == null);
+		Assert.True(!tool.gameObject.activeSelf && icon.activeSelf && Animates(next) && Animates(head) && dirt == null && bugs[1] == null);
 		Assert.Same(img, Sr(next).sprite);
 		GameObject bug = Add(Make("bo"), new destroy_bo()).gameObject;
 		Engine.Run(1.9f);
