@@ -1,5 +1,3 @@
-using System.Linq.Expressions;
-using System.Security.Cryptography.X509Certificates;
 using UnityEngine;
 
 /// <summary>
@@ -65,8 +63,6 @@ public class itemCheck_2 : MonoBehaviour
                 maysay = true;
                 Vector3 mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                 mousePos.z = 0;
-                GameObject gm = GameObject.Find("GM");
-
                 GameObject[] list = GameObject.FindGameObjectsWithTag("toc");
                 foreach (GameObject toc in list)
                 {
