@@ -9,9 +9,9 @@ public class hieuung_button : MonoBehaviour {
 	}
     void OnMouseDown()
     {
-        StartCoroutine(WaitAndShoot());
+        StartCoroutine(ScaleAndWait());
     }
-    IEnumerator WaitAndShoot()
+    IEnumerator ScaleAndWait()
     {
         // Click feedback grows the object from half its scale back to full in 0.2 seconds.
         iTween.ScaleFrom(gameObject, new Vector3(transform.localScale.x/2, transform.localScale.y/2, 0), 0.2f);

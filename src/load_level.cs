@@ -9,13 +9,13 @@ public class load_level : MonoBehaviour {
 	/// <summary>
 	/// Button actions: each plays a quick scale-in, waits 0.5 s, then acts.
 	/// </summary>
-	IEnumerator WaitAndShoot999()  
+	IEnumerator WaitAndPlay()  
 	{
 		iTween .ScaleFrom(gameObject, new Vector3(0.25f,0.25f,0), 0.2f) ;
 		yield return new WaitForSeconds(0.5f);
 		Application.LoadLevel("select_nv") ;
 	}
-	IEnumerator WaitAndShoot()  
+	IEnumerator WaitAndDone()  
 	{
 		iTween .ScaleFrom(gameObject, new Vector3(0.25f,0.25f,0), 0.2f) ;
 		yield return new WaitForSeconds(0.5f);
@@ -41,13 +41,13 @@ public class load_level : MonoBehaviour {
 		load_diem.andiem13=0 ;
 		load_diem.andiem14=0 ;
 	}
-	IEnumerator WaitAndShoot1()  
+	IEnumerator WaitAndBackToIntro()  
 	{
 		iTween .ScaleFrom(gameObject, new Vector3(0.5f,0.5f,0), 0.2f) ;
 		yield return new WaitForSeconds(0.5f);
 		Application.LoadLevel("intro") ;
 	}
-	IEnumerator WaitAndShoot11()  
+	IEnumerator WaitAndBackToSelect()  
 	{
 		iTween .ScaleFrom(gameObject, new Vector3(0.5f,0.5f,0), 0.2f) ;
 		yield return new WaitForSeconds(0.5f);
@@ -59,7 +59,7 @@ public class load_level : MonoBehaviour {
 		GameObject nhacnen =GameObject.Find("nhacnen") ;
 		nhacnen.GetComponent<AudioSource>().volume=1 ;
 	}
-	IEnumerator WaitAndShoot2()  
+	IEnumerator WaitAndShowScore()  
 	{
 		iTween .ScaleFrom(gameObject, new Vector3(0.3f,0.3f,0), 0.2f) ;
 		// Music is muted for 5 s while the score board plays, then cc restores it.
@@ -87,14 +87,14 @@ public class load_level : MonoBehaviour {
 			GameObject music =GameObject.Find("music") ;
 			Destroy(music);
 			if(Application.loadedLevelName=="select_nv") {
-				StartCoroutine(WaitAndShoot1());
+				StartCoroutine(WaitAndBackToIntro());
 			}
 			else {
-				StartCoroutine(WaitAndShoot11());
+				StartCoroutine(WaitAndBackToSelect());
 			}
 			break;
 		case "play":
-			StartCoroutine(WaitAndShoot999());
+			StartCoroutine(WaitAndPlay());
 			load_icon_level.kt_level = true ;
 			GameObject nhacnen1 =GameObject.Find("nhacnen") ;
 			// Keep the music alive across scenes until "back" destroys it.
@@ -103,25 +103,25 @@ public class load_level : MonoBehaviour {
 			GameObject.DontDestroyOnLoad(music1);
 			break;
 		case "done":
-			StartCoroutine(WaitAndShoot());
+			StartCoroutine(WaitAndDone());
 			break;
 		case "next_level1":
-			StartCoroutine(WaitAndShoot2());
+			StartCoroutine(WaitAndShowScore());
 			break;
 		case "next_level2":
-			StartCoroutine(WaitAndShoot2());
+			StartCoroutine(WaitAndShowScore());
 			break;
 		case "next_level3":
-			StartCoroutine(WaitAndShoot2());
+			StartCoroutine(WaitAndShowScore());
 			break;
 		case "next_level4":
-			StartCoroutine(WaitAndShoot2());
+			StartCoroutine(WaitAndShowScore());
 			break;
 		case "next_level5":
-			StartCoroutine(WaitAndShoot2());
+			StartCoroutine(WaitAndShowScore());
 			break;
 		case "next_level6":
-			StartCoroutine(WaitAndShoot2());
+			StartCoroutine(WaitAndShowScore());
 			break;
 		}
 	}
