@@ -20,21 +20,21 @@ public class click_icon_menu : MonoBehaviour {
 			// to hide.
 			if(transform.parent.name=="icon_1" || transform.parent.name=="icon_2"){
 				transform.parent.transform.parent.gameObject.SetActive (false);
-				Transform mouse=GameObject.Find ("icon").transform.FindChild("icon_menu");
-				mouse.gameObject.SetActive (true);
+				Transform menu=GameObject.Find ("icon").transform.FindChild("icon_menu");
+				menu.gameObject.SetActive (true);
 			}
 			else{
 				transform.parent.gameObject.SetActive (false);
-				Transform mouse=GameObject.Find ("icon").transform.FindChild("icon_menu");
-				mouse.gameObject.SetActive (true);
+				Transform menu=GameObject.Find ("icon").transform.FindChild("icon_menu");
+				menu.gameObject.SetActive (true);
 			}
 
 		}
 		else{
 			check.gameObject.SetActive (true);
 			transform.parent.gameObject.SetActive (false);
-			Transform mouse=GameObject.Find ("icon").transform.FindChild(name);
-			mouse.gameObject.SetActive (true);
+			Transform menu=GameObject.Find ("icon").transform.FindChild(name);
+			menu.gameObject.SetActive (true);
 		}
 	}
 }

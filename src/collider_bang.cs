@@ -41,11 +41,11 @@ public class collider_bang : MonoBehaviour {
 		// Level steps: level5 hides icon1 and restores icon2 to full scale; level6 starts the
 		// next-stage animation.
 		if (Application.loadedLevelName == "level5") {
-			Transform nhacnut=GameObject.Find ("icon").transform.FindChild ("icon1");
-			nhacnut.gameObject.SetActive (false);
+			Transform icon1=GameObject.Find ("icon").transform.FindChild ("icon1");
+			icon1.gameObject.SetActive (false);
 			
-			Transform nhacnut1 = GameObject.Find ("icon").transform.FindChild ("icon2");
-			nhacnut1.transform.localScale = new Vector3 (1, 1, 1);
+			Transform icon2 = GameObject.Find ("icon").transform.FindChild ("icon2");
+			icon2.transform.localScale = new Vector3 (1, 1, 1);
 		}
 		
 		if(Application.loadedLevelName == "level6"){	

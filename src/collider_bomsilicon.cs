@@ -65,9 +65,9 @@ public class collider_bomsilicon : MonoBehaviour {
 			}
 			// The spot's name holds the target object's name after the first underscore, e.g.
 			// "a_b" finds "b"; a name without '_' throws here.
-			string[] name = other.name.Split('_');
-			GameObject insert = GameObject.Find(name[1]);
-			toado = insert.transform.localPosition;
+			string[] parts = other.name.Split('_');
+			GameObject target = GameObject.Find(parts[1]);
+			toado = target.transform.localPosition;
 			// Only complete sets intMouse again; chamtre leaves it at 0.
 			coltroll.intMouse = 0;
 			iTween.FadeTo(other.gameObject,0,1f);

@@ -28,8 +28,8 @@ public class collider_khanlau : MonoBehaviour {
 			Invoke("complete",0.1f);
 			GetComponent<Collider2D>().enabled=false;
 			// Needs eye_1/body/mat with an Animator.
-			Transform body = GameObject.Find("eye_1").transform.FindChild("body").transform.FindChild("mat").transform;
-			body.gameObject.GetComponent<Animator>().Play("mat");
+			Transform mat = GameObject.Find("eye_1").transform.FindChild("body").transform.FindChild("mat").transform;
+			mat.gameObject.GetComponent<Animator>().Play("mat");
 			sao_mat.gameObject.SetActive(true);
 		}
 	}

@@ -31,8 +31,8 @@ public class collider_kim_kep : MonoBehaviour {
 		control.intButton = intButton;
 		
 		icon.gameObject.SetActive (true);
-		GameObject abc = GameObject.Find ("dau_");
-		abc.GetComponent<Animator>().enabled = true;	
+		GameObject dau = GameObject.Find ("dau_");
+		dau.GetComponent<Animator>().enabled = true;	
 	}
 	void OnTriggerStay2D (Collider2D other) {
 		if (other.gameObject.tag == collisionName && flag) {
@@ -56,8 +56,8 @@ public class collider_kim_kep : MonoBehaviour {
 		if (!flag) {
 			flag = true;
 			if(this!=null){
-				Animator temp = GetComponentInParent<Animator> ();
-				if(temp != null) temp.Play ("dungyen");
+				Animator anim = GetComponentInParent<Animator> ();
+				if(anim != null) anim.Play ("dungyen");
 			}
 			other.gameObject.GetComponent<Rigidbody2D>().gravityScale = 1;
 			

@@ -43,8 +43,8 @@ public class collider_kimtiem : MonoBehaviour {
 		}
 	}
 	void chamche(){
-		Transform i =  GameObject.Find("kep").transform;
-		foreach(Transform e in i){
+		Transform kep =  GameObject.Find("kep").transform;
+		foreach(Transform e in kep){
 			// Only kep_mo stays active; every other child of kep is hidden.
 			if(e.name == "kep_mo"){
 				e.gameObject.SetActive(true);

@@ -38,8 +38,8 @@ public class collider_nhip : MonoBehaviour {
 		
 		// GameObject.Find only returns active objects, so an object named chan must still be
 		// active here.
-		GameObject test = GameObject.Find ("chan");
-		test.gameObject.SetActive (false);
+		GameObject chanObj = GameObject.Find ("chan");
+		chanObj.gameObject.SetActive (false);
 		icon.gameObject.SetActive (true);
 		// A zero-time FadeTo sets full opacity at once.
 		iTween.FadeTo (next_level3.gameObject, 1f, 0f);
@@ -47,8 +47,8 @@ public class collider_nhip : MonoBehaviour {
 		next_level3.gameObject.GetComponent<SpriteRenderer> ().sprite = img_next;
 		// Only level3 starts the head animation here.
 		if (Application.loadedLevelName == "level3") {
-			GameObject next = GameObject.Find ("dau_");
-			next.GetComponent<Animator>().enabled = true;	
+			GameObject dau = GameObject.Find ("dau_");
+			dau.GetComponent<Animator>().enabled = true;	
 		}
 	}
 	void OnTriggerStay2D (Collider2D other) {
@@ -71,8 +71,8 @@ public class collider_nhip : MonoBehaviour {
 		if (!flag) {
 			flag = true;
 			if(this!=null){
-				Animator temp = GetComponentInParent<Animator> ();
-				if(temp != null) temp.Play ("dungyen");
+				Animator anim = GetComponentInParent<Animator> ();
+				if(anim != null) anim.Play ("dungyen");
 			}
 			other.gameObject.GetComponent<Rigidbody2D>().gravityScale = 1;
 

@@ -36,8 +36,8 @@ public class icon_sua : MonoBehaviour {
 		nhanvat.GetComponent<Animator>().Play(load_GM.intvatnuoi+"_cmat") ;
 		mouse.transform.FindChild(this.name).gameObject.SetActive(false);
 		this.gameObject.SetActive(true);
-		Transform other = GameObject.Find(this.transform.parent.name).transform;
-		foreach (Transform item in other) {
+		Transform icons = GameObject.Find(this.transform.parent.name).transform;
+		foreach (Transform item in icons) {
 			item.gameObject.GetComponent<Collider2D>().enabled=true ;
 		}
 	}
@@ -64,8 +64,8 @@ public class icon_sua : MonoBehaviour {
 		close.gameObject.GetComponent<Collider2D>().enabled=false ;
 		this.gameObject.SetActive(false);
 		mouse.transform.FindChild(this.name).gameObject.SetActive(true);
-		Transform other = GameObject.Find(this.transform.parent.name).transform;
-		foreach (Transform item in other) {
+		Transform icons = GameObject.Find(this.transform.parent.name).transform;
+		foreach (Transform item in icons) {
 			item.gameObject.GetComponent<Collider2D>().enabled=false ;
 		}
 		// Milk plays the drinking animation on every click, but scores 2 into andiem1 only once

@@ -36,8 +36,8 @@ public class icon_thucan : MonoBehaviour {
 	/// next use.
 	/// </summary>
 	void chamche(){
-		Transform other = GameObject.Find(this.transform.parent.name).transform;
-		foreach (Transform item in other) {
+		Transform icons = GameObject.Find(this.transform.parent.name).transform;
+		foreach (Transform item in icons) {
 			item.gameObject.GetComponent<Collider2D>().enabled=true ;
 		}
 		nhanvat.GetComponent<Animator>().Play(load_GM.intvatnuoi+"_cmat") ;
@@ -73,8 +73,8 @@ public class icon_thucan : MonoBehaviour {
 		close.gameObject.GetComponent<Collider2D>().enabled=false ;
 		this.gameObject.SetActive(false);
 		mouse.transform.FindChild(this.name).gameObject.SetActive(true);
-		Transform other = GameObject.Find(this.transform.parent.name).transform;
-		foreach (Transform item in other) {
+		Transform icons = GameObject.Find(this.transform.parent.name).transform;
+		foreach (Transform item in icons) {
 			item.gameObject.GetComponent<Collider2D>().enabled=false ;
 		}
 		// "chao" schedules neither callback, so after it the icons, cursor copy and this icon stay

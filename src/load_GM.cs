@@ -32,8 +32,8 @@ public class load_GM : MonoBehaviour {
 	void OnMouseDown () {
 		GameObject nhacnen =GameObject.Find("nhacnen") ;
 		nhacnen.gameObject.GetComponent<AudioSource>().volume=1 ;
-		Transform other = GameObject.Find("thanhbangdiem").transform.FindChild("levelup").transform;
-		other.gameObject.GetComponent<Collider2D>().enabled=false ;
+		Transform levelup = GameObject.Find("thanhbangdiem").transform.FindChild("levelup").transform;
+		levelup.gameObject.GetComponent<Collider2D>().enabled=false ;
 		// Disable this and the level-up button so a second click cannot queue another scene load.
 		GetComponent<Collider2D>().enabled=false ;
 		transform.FindChild("muiten").gameObject.SetActive(false);

@@ -8,8 +8,8 @@ public class load_icon_level : MonoBehaviour {
 	void chamche () {
 		// Indices begin at 1 to match the "icon_" child names.
 		for (int a=1 ; a<=load_GM.intScene; a++) {
-			Transform other =GameObject.Find("icon").transform.FindChild("icon_"+a).transform ;
-			iTween .FadeTo (other.gameObject, 1, 0) ;
+			Transform icon =GameObject.Find("icon").transform.FindChild("icon_"+a).transform ;
+			iTween .FadeTo (icon.gameObject, 1, 0) ;
 		}
 	}
 	void Update () {
