@@ -12,6 +12,6 @@ public class chaynhac_button : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown () {
 		GameObject nhacnut=GameObject.Find("nhacnut");
-		nhacnut.gameObject.GetComponent<AudioSource>().Play();
+		nhacnut.GetComponent<AudioSource>().Play();
 	}
 }

@@ -19,7 +19,7 @@ public class click_icon_menu : MonoBehaviour {
 			// Under icon_1 or icon_2, close sits one level deeper, so the grandparent is the menu
 			// to hide.
 			if(transform.parent.name=="icon_1" || transform.parent.name=="icon_2"){
-				transform.parent.transform.parent.gameObject.SetActive (false);
+				transform.parent.parent.gameObject.SetActive (false);
 				Transform menu=GameObject.Find ("icon").transform.FindChild("icon_menu");
 				menu.gameObject.SetActive (true);
 			}
@@ -31,7 +31,7 @@ public class click_icon_menu : MonoBehaviour {
 
 		}
 		else{
-			check.gameObject.SetActive (true);
+			check.SetActive (true);
 			transform.parent.gameObject.SetActive (false);
 			Transform menu=GameObject.Find ("icon").transform.FindChild(name);
 			menu.gameObject.SetActive (true);

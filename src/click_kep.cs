@@ -23,7 +23,7 @@ public class click_kep : MonoBehaviour {
 	/// </summary>
 	void chamtre(){
 		gameObject.SetActive (false);
-		icon.gameObject.SetActive (true);
+		icon.SetActive (true);
 		coltroll.intMouse =intMouse ;
 		coltroll.intButton =intButton ;
 		coltroll.intMuiten =intMuiten ;

@@ -37,7 +37,7 @@ public class collider_bang : MonoBehaviour {
 		control.intMouse=intMouse;
 		control.intButton=intButton;
 		control.intMuiten=0;
-		icon.gameObject.SetActive (true);		
+		icon.SetActive (true);		
 		// Level steps: level5 hides icon1 and restores icon2 to full scale; level6 starts the
 		// next-stage animation.
 		if (Application.loadedLevelName == "level5") {
@@ -45,12 +45,12 @@ public class collider_bang : MonoBehaviour {
 			icon1.gameObject.SetActive (false);
 			
 			Transform icon2 = GameObject.Find ("icon").transform.FindChild ("icon2");
-			icon2.transform.localScale = new Vector3 (1, 1, 1);
+			icon2.localScale = new Vector3 (1, 1, 1);
 		}
 		
 		if(Application.loadedLevelName == "level6"){	
-			next_level3_3.gameObject.GetComponent<Animator>().enabled=true;
-			next_level3_3.gameObject.GetComponent<SpriteRenderer>().sprite=img_next;
+			next_level3_3.GetComponent<Animator>().enabled=true;
+			next_level3_3.GetComponent<SpriteRenderer>().sprite=img_next;
 		}
 
 		GameObject dau = GameObject.Find ("dau_");
@@ -67,7 +67,7 @@ public class collider_bang : MonoBehaviour {
 			other.gameObject.GetComponent<Collider2D>().enabled=false;
 			count -- ;
 			GameObject bang= GameObject.Find(other.name).transform.FindChild ("bang").gameObject;
-			bang.gameObject.SetActive (true);
+			bang.SetActive (true);
 		}
 	}
 }

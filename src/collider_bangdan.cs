@@ -25,14 +25,14 @@ public class collider_bangdan : MonoBehaviour {
 		coltroll.intMouse = intMouse;
 		coltroll.intButton =intButton ;
 		coltroll.intMuiten = intMuiten;
-		i.gameObject.GetComponent<SpriteRenderer>().enabled=true;
-		i.gameObject.GetComponent<Collider2D>().enabled=false;
-		icon.gameObject.SetActive (true);
+		i.GetComponent<SpriteRenderer>().enabled=true;
+		i.GetComponent<Collider2D>().enabled=false;
+		icon.SetActive (true);
 		// A zero-time fade makes the icon fully opaque at once.
-		iTween.FadeTo(icon.gameObject,1,0);
+		iTween.FadeTo(icon,1,0);
 		// Only under mouse7 does this enable bang_bay's collider for the next step.
 		if(transform.parent.name=="mouse7"){
-			bang_bay.gameObject.GetComponent<Collider2D>().enabled=true;
+			bang_bay.GetComponent<Collider2D>().enabled=true;
 		}
 	}
 	

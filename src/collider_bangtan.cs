@@ -20,10 +20,10 @@ public class collider_bangtan : MonoBehaviour {
 	}
 		
 	void chamtre(){	
-		show.gameObject.SetActive (true);
+		show.SetActive (true);
 		GameObject next = GameObject.Find ("next_level1");
 		next.GetComponent<SpriteRenderer> ().sprite = img_next;
-		button_close.gameObject.SetActive (false);
+		button_close.SetActive (false);
 	}
 	
 	/// <summary>

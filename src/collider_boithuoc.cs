@@ -30,7 +30,7 @@ public class collider_boithuoc : MonoBehaviour {
 	}
 	void complete(){
 		count = -1;
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		coltroll.intMouse=intMouse;
 		coltroll.intButton=intButton;
 		coltroll.intMuiten=intMuiten;
@@ -38,11 +38,11 @@ public class collider_boithuoc : MonoBehaviour {
 		// button.
 		if( name == "mouse9" || name == "mouse12"){
 			Invoke("cc",1f);
-			button_close.gameObject.SetActive(false);
+			button_close.SetActive(false);
 		}
 	}
 	void cc(){
-		show.gameObject.SetActive(true);
+		show.SetActive(true);
 		button_next.GetComponent<SpriteRenderer>().sprite = img_next;
 	}
 	void OnTriggerEnter2D(Collider2D other) {

@@ -30,22 +30,22 @@ public class collider_bomsilicon : MonoBehaviour {
 	}
 	void complete(){
 		count = -1;
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		coltroll.intMouse=intMouse;
 		coltroll.intButton=intButton;
 		coltroll.intMuiten=intMuiten;
-		kim_bom.gameObject.SetActive(false);
-		show.gameObject.SetActive(true);
+		kim_bom.SetActive(false);
+		show.SetActive(true);
 		GameObject next_level4 = GameObject.Find("next_level4");
 		next_level4.GetComponent<SpriteRenderer>().sprite = img_next;
 
-		button_close.gameObject.SetActive(false);
+		button_close.SetActive(false);
 	}
 	void chamtre(){
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		coltroll.intButton=6;
 		kim_bom.GetComponent<Animator>().Play("dungyen");
-		kim_bom.gameObject.SetActive(false);
+		kim_bom.SetActive(false);
 		// Puts the tool back at its start position for the next spot.
 		transform.localPosition = position_hutthuoc;
 	}
@@ -72,7 +72,7 @@ public class collider_bomsilicon : MonoBehaviour {
 			coltroll.intMouse = 0;
 			iTween.FadeTo(other.gameObject,0,1f);
 			other.gameObject.GetComponent<Collider2D>().enabled=false;
-			kim_bom.gameObject.SetActive(true);
+			kim_bom.SetActive(true);
 			kim_bom.GetComponent<Animator>().Play("kimbom_silicon");
 			kim_bom.transform.localPosition = toado;
 			

@@ -26,13 +26,13 @@ public class collider_dao : MonoBehaviour {
 	}
 	void complete(){
 		count = -1;
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		coltroll.intMouse=intMouse;
 		coltroll.intButton=intButton;
 		coltroll.intMuiten=intMuiten;
-		vetcat.gameObject.SetActive(true);
+		vetcat.SetActive(true);
 		// The path eye_2/mat/thuocxoa must exist or this throws.
-		Transform patchVetCat = GameObject.Find("eye_2").transform.FindChild("mat").transform.FindChild("thuocxoa").transform;
+		Transform patchVetCat = GameObject.Find("eye_2").transform.FindChild("mat").FindChild("thuocxoa");
 		patchVetCat.gameObject.SetActive(false);
 	}
 	void OnTriggerEnter2D(Collider2D other) {

@@ -25,7 +25,7 @@ public class collider_kep : MonoBehaviour {
 		// and reported twice.
 		if(other.gameObject.name == maskObj.name){
 			other.gameObject.GetComponent<Collider2D>().enabled=false;
-			other.transform.FindChild("kep").transform.gameObject.SetActive(true);
+			other.transform.FindChild("kep").gameObject.SetActive(true);
 			complete();
 		}
 	}

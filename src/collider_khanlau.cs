@@ -28,14 +28,14 @@ public class collider_khanlau : MonoBehaviour {
 			Invoke("complete",0.1f);
 			GetComponent<Collider2D>().enabled=false;
 			// Needs eye_1/body/mat with an Animator.
-			Transform mat = GameObject.Find("eye_1").transform.FindChild("body").transform.FindChild("mat").transform;
+			Transform mat = GameObject.Find("eye_1").transform.FindChild("body").FindChild("mat");
 			mat.gameObject.GetComponent<Animator>().Play("mat");
-			sao_mat.gameObject.SetActive(true);
+			sao_mat.SetActive(true);
 		}
 	}
 	void complete(){
 		countCollision = -1;
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		coltroll.intMouse=intMouse;
 		coltroll.intButton=intButton;
 		coltroll.intMuiten=intMuiten;

@@ -30,7 +30,7 @@ public class collider_kim_kep : MonoBehaviour {
 		control.intMouse = intMouse;
 		control.intButton = intButton;
 		
-		icon.gameObject.SetActive (true);
+		icon.SetActive (true);
 		GameObject dau = GameObject.Find ("dau_");
 		dau.GetComponent<Animator>().enabled = true;	
 	}

@@ -27,11 +27,11 @@ public class collider_kimmay : MonoBehaviour {
 	}
 	void complete(){
 		count = -1;
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		coltroll.intMouse=intMouse;
 		coltroll.intButton=intButton;
 		coltroll.intMuiten=intMuiten;
-		vetcat.gameObject.GetComponent<SpriteRenderer>().sprite = vetcat_img;
+		vetcat.GetComponent<SpriteRenderer>().sprite = vetcat_img;
 	}
 	void chamtre(){
 		listChi.Dequeue().transform.FindChild("kim").gameObject.SetActive(false);

@@ -20,16 +20,16 @@ public class collider_kimtiem : MonoBehaviour {
 	}
 	void complete(){
 		if( name == "mouse11" || name == "mouse5"){
-			eye1.gameObject.SetActive(false);
-			eye2.gameObject.SetActive(true);
+			eye1.SetActive(false);
+			eye2.SetActive(true);
 		}
 		// icon may be unassigned for some tools.
 		if(icon!=null){
-			icon.gameObject.SetActive(true);
+			icon.SetActive(true);
 		}
 		// These names keep the mask visible after the effect.
 		if(name!="mouse3" && name!="mouse4" && name!="mouse8" && name!="mouse88"){
-			maskObj.gameObject.SetActive(false);
+			maskObj.SetActive(false);
 		}
 		// mouse88 defers the state update: chamche opens the clamp, then cc sets the values and
 		// swaps eyes 4.5 s after the hit (1.5 + 1 + 2).
@@ -60,15 +60,15 @@ public class collider_kimtiem : MonoBehaviour {
 		coltroll.intMouse=intMouse;
 		coltroll.intButton=intButton;
 		coltroll.intMuiten=intMuiten;
-		eye1.gameObject.SetActive(false);
-		eye2.gameObject.SetActive(true);
+		eye1.SetActive(false);
+		eye2.SetActive(true);
 	}
 	void OnTriggerEnter2D(Collider2D other) {
 		if(other.gameObject.name==maskObj.name){
 			if (!other.GetComponent<AudioSource>().isPlaying){
 				other.GetComponent<AudioSource>().Play();
 			}
-			iTween.FadeTo(maskObj.gameObject,1f,0f);
+			iTween.FadeTo(maskObj,1f,0f);
 			maskObj.GetComponent<Animator>().enabled = true;
 			// intMouse stays 0 until complete or cc sets it.
 			coltroll.intMouse=0;

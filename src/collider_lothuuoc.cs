@@ -28,7 +28,7 @@ public class collider_lothuuoc : MonoBehaviour {
 		count=0;
 		control.intMouse=intMouse;
 		control.intButton=intButton;
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		listOther.Dequeue().SetActive(false);
 		GameObject dau = GameObject.Find("dau_");
 		dau.GetComponent<Animator>().enabled = true;

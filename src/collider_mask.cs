@@ -35,16 +35,16 @@ public class collider_mask : MonoBehaviour {
 	}
 	void complete(){
 		countCollision = -1;
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		coltroll.intMouse=intMouse;
 		coltroll.intButton=intButton;
 		coltroll.intMuiten=intMuiten;
 		// Only mouse9 in level2 or mouse12 in level3 reveal show.
 		if( name == "mouse9" && Application.loadedLevelName=="level2"){
-			show.gameObject.SetActive(true);
+			show.SetActive(true);
 		}
 		if(Application.loadedLevelName=="level3"&& name=="mouse12"){
-			show.gameObject.SetActive(true);
+			show.SetActive(true);
 		}
 	}
 	void OnTriggerEnter2D(Collider2D other) {

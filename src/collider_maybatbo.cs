@@ -29,9 +29,9 @@ public class collider_maybatbo : MonoBehaviour {
 			coltroll.intMuiten=0;
 			coltroll.intButton=0;
 			gameObject.SetActive(false);
-			icon.gameObject.SetActive(true);
-			next_level3_2.gameObject.GetComponent<Animator>().enabled = true;
-			next_level3_2.gameObject.GetComponent<SpriteRenderer>().sprite = img_next;
+			icon.SetActive(true);
+			next_level3_2.GetComponent<Animator>().enabled = true;
+			next_level3_2.GetComponent<SpriteRenderer>().sprite = img_next;
 			GameObject dau_ = GameObject.Find("dau_");
 			dau_.GetComponent<Animator>().enabled = true;
 			Invoke("chamche2",1f);
@@ -58,7 +58,7 @@ public class collider_maybatbo : MonoBehaviour {
 			Invoke("chamche",0.5f);
 			bo = other.gameObject;
 			listBo.Enqueue(bo);
-			bo.gameObject.GetComponent<Collider2D>().enabled=false;
+			bo.GetComponent<Collider2D>().enabled=false;
 		}
 		if(other.gameObject.tag=="bo_do"){
 			GetComponent<AudioSource>().Play();
@@ -68,7 +68,7 @@ public class collider_maybatbo : MonoBehaviour {
 			count++;
 			bo = other.gameObject;
 			listBo.Enqueue(bo);
-			bo.gameObject.GetComponent<Collider2D>().enabled=false;
+			bo.GetComponent<Collider2D>().enabled=false;
 		}
 		
 	}

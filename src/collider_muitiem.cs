@@ -25,22 +25,22 @@ public class collider_muitiem : MonoBehaviour {
 	}
 	void complete(){
 		count = -1;
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		coltroll.intMouse=intMouse;
 		coltroll.intButton=intButton;
 		coltroll.intMuiten=intMuiten;
-		i.gameObject.SetActive(false);
+		i.SetActive(false);
 		// Only the diem_1 target swaps dau_beo for dau_chuan.
 		if(tag_name=="diem_1"){
-			dau_beo.gameObject.SetActive(false);
-			dau_chuan.gameObject.SetActive(true);
+			dau_beo.SetActive(false);
+			dau_chuan.SetActive(true);
 		}
 		
 	}
 	void chamtre(){
 		coltroll.intMouse=11;
 		coltroll.intMuiten=11;
-		i.gameObject.SetActive(false);
+		i.SetActive(false);
 	}
 	void OnTriggerEnter2D(Collider2D other) {
 		// Compares the object's name, not its tag, with tag_name.

@@ -39,12 +39,12 @@ public class collider_nhip : MonoBehaviour {
 		// GameObject.Find only returns active objects, so an object named chan must still be
 		// active here.
 		GameObject chanObj = GameObject.Find ("chan");
-		chanObj.gameObject.SetActive (false);
-		icon.gameObject.SetActive (true);
+		chanObj.SetActive (false);
+		icon.SetActive (true);
 		// A zero-time FadeTo sets full opacity at once.
-		iTween.FadeTo (next_level3.gameObject, 1f, 0f);
-		next_level3.gameObject.GetComponent<Animator>().enabled = true;
-		next_level3.gameObject.GetComponent<SpriteRenderer> ().sprite = img_next;
+		iTween.FadeTo (next_level3, 1f, 0f);
+		next_level3.GetComponent<Animator>().enabled = true;
+		next_level3.GetComponent<SpriteRenderer> ().sprite = img_next;
 		// Only level3 starts the head animation here.
 		if (Application.loadedLevelName == "level3") {
 			GameObject dau = GameObject.Find ("dau_");
@@ -84,8 +84,8 @@ public class collider_nhip : MonoBehaviour {
 				foreach(Transform child in chan.transform){
 					child.GetComponent<Collider2D>().enabled = true;
 				}
-				iTween.FadeTo (tay.gameObject, 0f, 0f);
-				iTween.FadeTo (chan.gameObject, 1f, 0f);
+				iTween.FadeTo (tay, 0f, 0f);
+				iTween.FadeTo (chan, 1f, 0f);
 			}
 		}
 	}

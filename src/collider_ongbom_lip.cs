@@ -20,22 +20,22 @@ public class collider_ongbom_lip : MonoBehaviour {
 		// In level3 ban1 is hidden and ban2 shown at once, since both fades take zero seconds.
 		if(Application.loadedLevelName=="level3"){
 			GameObject bg1 = GameObject.Find("eye_2").transform.FindChild("ban1").gameObject;
-			iTween.FadeTo(bg1.gameObject,0f,0f);
+			iTween.FadeTo(bg1,0f,0f);
 			GameObject bg2 = GameObject.Find("eye_2").transform.FindChild("ban2").gameObject;
-			iTween.FadeTo(bg2.gameObject,1f,0f);
+			iTween.FadeTo(bg2,1f,0f);
 		}
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		coltroll.intMouse=intMouse;
 		coltroll.intButton=intButton;
 		coltroll.intMuiten=intMuiten;
-		i.gameObject.SetActive(false);
+		i.SetActive(false);
 	}
 	void OnTriggerEnter2D(Collider2D other) {
 		if(other.gameObject.name=="vetcat"){
 			// The hit object needs a kimtiem child; it stays visible for one second until complete
 			// hides it.
 			i = other.transform.FindChild("kimtiem").gameObject;
-			i.gameObject.SetActive(true);
+			i.SetActive(true);
 			coltroll.intMouse=0;
 			Invoke("complete",1f);
 		}

@@ -25,7 +25,7 @@ public class collider_quetrimun : MonoBehaviour {
 	public virtual void Update () {
 	}
 	void complete(){
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		// Setting -1 keeps count from reaching 0 again, so complete runs only once.
 		count=-1;
 		control.intMuiten=intMuiten;

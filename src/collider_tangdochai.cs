@@ -33,7 +33,7 @@ public class collider_tangdochai : MonoBehaviour {
             complete();
            foreach(GameObject obj in listObj)
             {
-                Destroy(obj.gameObject);
+                Destroy(obj);
             }
         }
     }
@@ -45,7 +45,7 @@ public class collider_tangdochai : MonoBehaviour {
         // objects.
         control.intMouse = intMouse;
         control.intButton = intButton;
-        icon.gameObject.SetActive(true);
+        icon.SetActive(true);
         GameObject obj = GameObject.Find("dau_");
         obj.GetComponent<Animator>().enabled = true;
     }

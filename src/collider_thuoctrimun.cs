@@ -31,14 +31,14 @@ public class collider_thuoctrimun : MonoBehaviour {
 		}
 	}
 	void complete(){
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		count=-1;
 		control.intMuiten=intMuiten;
 		control.intMouse=intMouse;
 		control.intButton=intButton;
 		iTween.FadeTo(other.gameObject, 0, 2);
-		icon1.gameObject.SetActive(false);
-		iTween.FadeTo(icon2.gameObject, 1, 0);
+		icon1.SetActive(false);
+		iTween.FadeTo(icon2, 1, 0);
 	}
 	Collider2D other=null;
 	public bool flag=true;

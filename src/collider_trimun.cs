@@ -29,7 +29,7 @@ public class collider_trimun : MonoBehaviour {
 		}
 	}
 	void complete(){
-		icon.gameObject.SetActive(true);
+		icon.SetActive(true);
 		count=-1;
 		control.intMuiten=intMuiten;
 		control.intMouse=intMouse;

@@ -18,7 +18,7 @@ public class collider_vikhuan : MonoBehaviour {
         {
             GameObject obj = GameObject.Find("kinhnup");
             obj.GetComponent<AudioSource>().Play();
-            iTween.FadeTo(maskObj.gameObject, 1, 0);
+            iTween.FadeTo(maskObj, 1, 0);
             // Cursor 0 is used for two seconds, then chamche shows the slide and cursor 6.
             coltroll.intMouse = 0;
             Invoke("chamche", 2);
@@ -27,8 +27,8 @@ public class collider_vikhuan : MonoBehaviour {
     void chamche()
     {
         GetComponent<AudioSource>().Pause();
-        ban_vikhuan.gameObject.SetActive(true);
-        kinh_vikhuan.gameObject.SetActive(false);
+        ban_vikhuan.SetActive(true);
+        kinh_vikhuan.SetActive(false);
         coltroll.intMouse = 6;
     }
 }

@@ -61,7 +61,7 @@ public class icon_sua : MonoBehaviour {
 		}
 		// Lock the close button and every sibling icon so a second item cannot start before
 		// chamche restores them.
-		close.gameObject.GetComponent<Collider2D>().enabled=false ;
+		close.GetComponent<Collider2D>().enabled=false ;
 		this.gameObject.SetActive(false);
 		mouse.transform.FindChild(this.name).gameObject.SetActive(true);
 		Transform icons = GameObject.Find(this.transform.parent.name).transform;

@@ -28,7 +28,7 @@ public class icon_thucan : MonoBehaviour {
 	/// animation keeps going.
 	/// </summary>
 	void chamche1(){
-		mouse.transform.FindChild(this.name).transform.localScale = new Vector2(0,0) ;
+		mouse.transform.FindChild(this.name).localScale = new Vector2(0,0) ;
 		this.gameObject.SetActive(true);
 	}
 	/// <summary>
@@ -41,7 +41,7 @@ public class icon_thucan : MonoBehaviour {
 			item.gameObject.GetComponent<Collider2D>().enabled=true ;
 		}
 		nhanvat.GetComponent<Animator>().Play(load_GM.intvatnuoi+"_cmat") ;
-		mouse.transform.FindChild(this.name).transform.localScale = new Vector2(1,1) ;
+		mouse.transform.FindChild(this.name).localScale = new Vector2(1,1) ;
 		mouse.transform.FindChild(this.name).gameObject.SetActive(false);
 	}
 	void OnMouseDown () {
@@ -70,7 +70,7 @@ public class icon_thucan : MonoBehaviour {
 			tan6 = false ;
 			load_diem.andiem3 += 1 ;
 		}
-		close.gameObject.GetComponent<Collider2D>().enabled=false ;
+		close.GetComponent<Collider2D>().enabled=false ;
 		this.gameObject.SetActive(false);
 		mouse.transform.FindChild(this.name).gameObject.SetActive(true);
 		Transform icons = GameObject.Find(this.transform.parent.name).transform;

@@ -31,8 +31,8 @@ public class load_GM : MonoBehaviour {
 	}
 	void OnMouseDown () {
 		GameObject nhacnen =GameObject.Find("nhacnen") ;
-		nhacnen.gameObject.GetComponent<AudioSource>().volume=1 ;
-		Transform levelup = GameObject.Find("thanhbangdiem").transform.FindChild("levelup").transform;
+		nhacnen.GetComponent<AudioSource>().volume=1 ;
+		Transform levelup = GameObject.Find("thanhbangdiem").transform.FindChild("levelup");
 		levelup.gameObject.GetComponent<Collider2D>().enabled=false ;
 		// Disable this and the level-up button so a second click cannot queue another scene load.
 		GetComponent<Collider2D>().enabled=false ;
@@ -40,9 +40,9 @@ public class load_GM : MonoBehaviour {
 		// The 4 s wait lets the walk-off animation play before change_Scene loads.
 		Invoke ("chamche",4) ;
 		foreach (GameObject item in body) {
-			if(item.name=="nhanvat_" + random_body_toc_mat.kieu_body.ToString())
+			if(item.name=="nhanvat_" + random_body_toc_mat.kieu_body)
 			{
-				item.gameObject.GetComponent<Animator>().Play("sangtraitiep") ;
+				item.GetComponent<Animator>().Play("sangtraitiep") ;
 			}
 		}
 	}

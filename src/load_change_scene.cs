@@ -11,11 +11,11 @@ public class load_change_scene : MonoBehaviour {
 		foreach (GameObject item in level) {
 			if(item.name==load_GM.intScene_next.ToString())
 			{
-				item.gameObject.SetActive(true) ;
+				item.SetActive(true) ;
 			}
 			else
 			{
-				item.gameObject.SetActive(false) ;
+				item.SetActive(false) ;
 			}
 		}
 	}

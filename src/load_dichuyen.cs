@@ -74,7 +74,7 @@ public class load_dichuyen : MonoBehaviour {
 				// Other characters stop, enable the next button, play their sound and show the
 				// dialogue for intScene_next.
 				speed = 0;
-				next.gameObject.GetComponent<Collider2D>().enabled=true ;
+				next.GetComponent<Collider2D>().enabled=true ;
 				next.transform.FindChild("muiten").gameObject.SetActive(true);
 				GetComponent<AudioSource>().Play();
 				this.transform.localScale =new Vector3(1,1,1) ;

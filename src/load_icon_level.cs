@@ -8,7 +8,7 @@ public class load_icon_level : MonoBehaviour {
 	void chamche () {
 		// Indices begin at 1 to match the "icon_" child names.
 		for (int a=1 ; a<=load_GM.intScene; a++) {
-			Transform icon =GameObject.Find("icon").transform.FindChild("icon_"+a).transform ;
+			Transform icon =GameObject.Find("icon").transform.FindChild("icon_"+a) ;
 			iTween .FadeTo (icon.gameObject, 1, 0) ;
 		}
 	}

@@ -43,7 +43,6 @@ namespace UnityEngine
         internal bool kept;
         internal readonly List<Component> components = new List<Component>();
         public Transform transform { get; }
-        public GameObject gameObject => this;
 
         public GameObject(string name)
         {
