@@ -106,98 +106,84 @@ public class load_diem : MonoBehaviour {
 		// to 9 in order.
 		if(andiem1 < 10)
 		{
-			int num = andiem1 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem1] ;
 		}
 	}
 	public void changeSprite_andiem2() {
 		if(andiem2 < 10)
 		{
-			int num = andiem2 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem2] ;
 		}
 	}
 	public void changeSprite_andiem3() {
 		if(andiem3 < 10)
 		{
-			int num = andiem3 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem3] ;
 		}
 	}
 	public void changeSprite_andiem4() {
 		if(andiem4 < 10)
 		{
-			int num = andiem4 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem4] ;
 		}
 	}
 	public void changeSprite_andiem5() {
 		if(andiem5 < 10)
 		{
-			int num = andiem5 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem5] ;
 		}
 	}
 	public void changeSprite_andiem6() {
 		if(andiem6 < 10)
 		{
-			int num = andiem6 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem6] ;
 		}
 	}
 	public void changeSprite_andiem7() {
 		if(andiem7 < 10)
 		{
-			int num = andiem7 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem7] ;
 		}
 	}
 	public void changeSprite_andiem8() {
 		if(andiem8 < 10)
 		{
-			int num = andiem8 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem8] ;
 		}
 	}
 	public void changeSprite_andiem9() {
 		if(andiem9 < 10)
 		{
-			int num = andiem9 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem9] ;
 		}
 	}
 	public void changeSprite_andiem10() {
 		if(andiem10 < 10)
 		{
-			int num = andiem10 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem10] ;
 		}
 	}
 	public void changeSprite_andiem11() {
 		if(andiem11 < 10)
 		{
-			int num = andiem11 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem11] ;
 		}
 	}
 	public void changeSprite_andiem12() {
 		if(andiem12 < 10)
 		{
-			int num = andiem12 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem12] ;
 		}
 	}
 	public void changeSprite_andiem13() {
 		if(andiem13 < 10)
 		{
-			int num = andiem13 ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[andiem13] ;
 		}
 	}
 	public void changeSprite_level() {
 		if (level < 10) {
-			int num = level ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;			
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[level] ;			
 		}
 	}
 	public void changeSprite_diemlevelup() {
@@ -205,8 +191,7 @@ public class load_diem : MonoBehaviour {
 		if (level < 4) {
 			num2.SetActive(false);
 			if (levelup < 10) {
-				int num = levelup ;
-				num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;			
+				num1.GetComponent<SpriteRenderer>().sprite=newSprite[levelup] ;			
 			}
 			else if(levelup < 100)
 			{
@@ -228,8 +213,7 @@ public class load_diem : MonoBehaviour {
 	public void changeSprite_diemcong() {
 		num2.SetActive(false);
 		if (diemcong < 10) {
-			int num = diemcong ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;			
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[diemcong] ;			
 		}
 		else if(diemcong < 100)
 		{
@@ -246,8 +230,7 @@ public class load_diem : MonoBehaviour {
 		num3.SetActive(false);
 		num2.SetActive(false);
 		if (tongdiem < 10) {
-			int num = tongdiem ;
-			num1.GetComponent<SpriteRenderer>().sprite=newSprite[num] ;			
+			num1.GetComponent<SpriteRenderer>().sprite=newSprite[tongdiem] ;			
 		}
 		else if(tongdiem < 100)
 		{
