@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 15-18: milk, toys, food, the spoon and the menus.</summary>
+/// <summary>Milk, toys, food, the spoon and the menus.</summary>
 public class CareTests : Game
 {
 	readonly GameObject pet, close, mouse;
@@ -12,7 +12,7 @@ public class CareTests : Game
 	}
 
 	[Fact]
-	public void J15_MilkAndToys()
+	public void MilkAndToys()
 	{
 		GameObject group = Make("icon_2");
 		GameObject Item(string name, float x)
@@ -36,7 +36,7 @@ public class CareTests : Game
 	}
 
 	[Fact]
-	public void J16_Food()
+	public void Food()
 	{
 		GameObject group = Make("icon_1");
 		GameObject Dish(string name, float x)
@@ -61,7 +61,7 @@ public class CareTests : Game
 	}
 
 	[Fact]
-	public void J17_Spoon()
+	public void Spoon()
 	{
 		GameObject dish = Spot("humberger", null, 30, Make("icon_1"));
 		dish.SetActive(false);
@@ -89,7 +89,7 @@ public class CareTests : Game
 	}
 
 	[Fact]
-	public void J18_Menus()
+	public void Menus()
 	{
 		GameObject icon = Make("icon"), menu = Make("icon_menu", icon), check = Make("check", null, false);
 		Add(Spot("an", null, 0, menu), new click_icon_menu { check = check });

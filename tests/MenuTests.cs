@@ -3,11 +3,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1-14: the menu, the round and the score.</summary>
+/// <summary>The menu, the round and the score.</summary>
 public class MenuTests : Game
 {
 	[Fact]
-	public void J01_Logo()
+	public void Logo()
 	{
 		GameObject logo = Add(Make("logo"), new load_logo()).gameObject;
 		Engine.Run(2.04f);
@@ -18,7 +18,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J02_Play()
+	public void Play()
 	{
 		Make("nhacnen");
 		Make("music");
@@ -35,7 +35,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J03_Back()
+	public void Back()
 	{
 		foreach ((string from, string to) in new[] { ("select_nv", "intro"), ("level2", "select_nv") })
 		{
@@ -54,7 +54,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J04_NextPatient()
+	public void NextPatient()
 	{
 		load_GM.intScene = 2;
 		load_GM.intScene_next = 1;
@@ -85,7 +85,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J05_SceneChange()
+	public void SceneChange()
 	{
 		load_GM.intScene_next = 2;
 		GameObject[] scenes = new[] { "1", "2", "3" }.Select(n => Make(n, tag: "scene")).ToArray();
@@ -95,7 +95,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J06_WalkIn()
+	public void WalkIn()
 	{
 		load_GM.intScene_next = 2;
 		Spot("collider", null, 0);
@@ -125,7 +125,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J07_PatientLook()
+	public void PatientLook()
 	{
 		var seen = new HashSet<int>();
 		for (int i = 0; i < 40; i++)
@@ -140,7 +140,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J08_Scoreboard()
+	public void Scoreboard()
 	{
 		load_diem.andiem1 = 2;
 		load_diem.andiem14 = 3;
@@ -166,7 +166,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J09_Done()
+	public void Done()
 	{
 		load_diem.tongdiem = 10;
 		load_diem.diemcong = 5;
@@ -202,7 +202,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J10_LevelUp()
+	public void LevelUp()
 	{
 		GameObject level = Digits("level");
 		GameObject button = Spot("levelup", null, 0);
@@ -229,7 +229,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J11_ScoreDigits()
+	public void ScoreDigits()
 	{
 		GameObject[] shown = new[] { "andiem1", "andiem13", "level", "levelup", "diemcong", "tongdiem" }.Select(Digits).ToArray();
 		load_diem.andiem1 = 7;
@@ -247,7 +247,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J12_LevelDialogs()
+	public void LevelDialogs()
 	{
 		load_GM.intScene = 2;
 		GameObject[] Dialog(string name)
@@ -262,7 +262,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J13_FadesOnStart()
+	public void FadesOnStart()
 	{
 		GameObject hidden = Add(Make("a"), new load_lammo()).gameObject;
 		GameObject locked = Add(Make("b"), new load_lammo_icon()).gameObject;
@@ -272,7 +272,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void J14_ButtonSoundAndFeedback()
+	public void ButtonSoundAndFeedback()
 	{
 		GameObject sound = Make("nhacnut");
 		GameObject button = Spot("nut", null, 0);

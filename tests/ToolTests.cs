@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 19-44: the guide and the treatment tools, dragged over their targets.</summary>
+/// <summary>The guide and the treatment tools, dragged over their targets.</summary>
 public class ToolTests : Game
 {
 	readonly GameObject icon;
@@ -17,7 +17,7 @@ public class ToolTests : Game
 		names.Select((name, i) => Spot(name, tag, 3 * i)).ToArray();
 
 	[Fact]
-	public void J19_Guide()
+	public void Guide()
 	{
 		GameObject mask = Make("mask", tag: "mask"), star = Add(Make("sao"), new sao()).gameObject;
 		GameObject b1 = Spot("button1", "button", 4), b2 = Spot("button2", "button", 8);
@@ -36,7 +36,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J20_Drag()
+	public void DragFollowsPointer()
 	{
 		GameObject tool = Add(Spot("tool", null, 2), new lb_drag()).gameObject;
 		Engine.Press(2.3f, 0.2f);
@@ -49,7 +49,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J21_HairDryer()
+	public void HairDryer()
 	{
 		Add(Make("maysay", Make("mouse4")), new itemCheck_2());
 		toc near = Add(Make("toc", tag: "toc"), new toc()), far = Add(Make("toc", tag: "toc"), new toc());
@@ -65,7 +65,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J22_ClampClick()
+	public void ClampClick()
 	{
 		body = Add(Make("body", tag: "body"), new controll_nhanvat());
 		GameObject clamp = Spot("kep", null, 0, Make("tay"));
@@ -81,7 +81,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J23_Bandage()
+	public void Bandage()
 	{
 		Level("level6");
 		GameObject next = Make("next_level3_3"), head = Make("dau_");
@@ -99,7 +99,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J24_BandageStrip()
+	public void BandageStrip()
 	{
 		iTween.FadeTo(icon, 0, 0);
 		GameObject strip = Spot("bang", null, 3), fly = Spot("bang_bay", null, 30);
@@ -116,7 +116,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J25_BandageEnd()
+	public void BandageEnd()
 	{
 		GameObject show = Make("show", null, false), next = Make("next_level1"), close = Make("button_close");
 		GameObject bandage = Spot("bang", null, 3);
@@ -134,7 +134,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J26_Ointment()
+	public void Ointment()
 	{
 		GameObject show = Make("show", null, false), next = Make("next"), close = Make("button_close");
 		GameObject[] spots = Spots("boi", "boi1", "boi2");
@@ -156,7 +156,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J27_SiliconPump()
+	public void SiliconPump()
 	{
 		GameObject nepnhan = Make("nepnhan"), pump = Make("kim_bom", null, false);
 		GameObject[] spots = { Spot("x_t1", "diemchich2", 0, nepnhan), Spot("x_t2", "diemchich2", 3, nepnhan) };
@@ -183,7 +183,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J28_Scissors()
+	public void Scissors()
 	{
 		GameObject cut = Make("vetcat", null, false), cream = Make("thuocxoa", Make("mat", Make("eye_2")));
 		GameObject[] threads = Spots("duongchi", "chi1", "chi2");
@@ -196,7 +196,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J29_Clamp()
+	public void Clamp()
 	{
 		GameObject other = Spot("da", null, 0), spot = Spot("vet", null, 3), clamp = Make("kep", spot, false);
 		Tool(new collider_kep { maskObj = spot, intMouse = 1, intButton = 2, intMuiten = 3 });
@@ -209,7 +209,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J30_Towel()
+	public void Towel()
 	{
 		GameObject eye = Make("mat", Make("body", Make("eye_1"))), star = Make("sao_mat", null, false);
 		GameObject dirt = Spot("ban", null, 3);
@@ -223,7 +223,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J31_NeedleClamp()
+	public void NeedleClamp()
 	{
 		GameObject head = Make("dau_"), hand = Make("mouse2");
 		GameObject[] spots = Spots("dinh", "dinh1", "dinh2");
@@ -246,7 +246,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J32_Stitching()
+	public void Stitching()
 	{
 		GameObject cut = Make("vetcat");
 		GameObject[] stitches = Spots("duongchimay", "1", "2", "3");
@@ -277,7 +277,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J33_Injection()
+	public void Injection()
 	{
 		foreach (string name in new[] { "mouse11", "mouse88" })
 		{
@@ -302,7 +302,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J34_MedicineBottle()
+	public void MedicineBottle()
 	{
 		GameObject drop = Add(Make("nho"), new load_nhothuoc()).gameObject, head = Make("dau_");
 		GameObject[] spots = Spots("mun", "mun1", "mun2", "mun3");
@@ -326,7 +326,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J35_MaskWipe()
+	public void MaskWipe()
 	{
 		Level("level2");
 		GameObject mask = Spot("ban", null, 3), show = Make("show", null, false);
@@ -340,7 +340,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J36_BugCatcher()
+	public void BugCatcher()
 	{
 		GameObject next = Make("next_level3_2"), head = Make("dau_"), dirt = Make("ban");
 		GameObject[] bugs = Enumerable.Range(0, 10).Select(i => Spot("bo", i % 2 == 0 ? "bo_xanh" : "bo_do", 3 * i)).ToArray();
@@ -369,7 +369,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J37_Syringe()
+	public void Syringe()
 	{
 		foreach (string name in new[] { "mouse1", "mouse3" })
 		{
@@ -392,7 +392,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J38_Tweezers()
+	public void Tweezers()
 	{
 		Level("level3");
 		GameObject head = Make("dau_"), next = Make("next_level3"), hands = Make("tay"), feet = Make("chan"), hand = Make("mouse3");
@@ -417,7 +417,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J39_LipPump()
+	public void LipPump()
 	{
 		Level("level3");
 		GameObject eye = Make("eye_2"), dirty = Make("ban1", eye), clean = Make("ban2", eye);
@@ -437,7 +437,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J40_PimpleSwab()
+	public void PimpleSwab()
 	{
 		GameObject[] spots = Spots("mundo", "mundo1", "mundo2");
 		Sprite scar = Sprite();
@@ -458,7 +458,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J41_Clipper()
+	public void Clipper()
 	{
 		GameObject head = Make("dau_");
 		GameObject[] hair = Spots("long", "long_7", "long_8");
@@ -483,7 +483,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J42_PimpleMedicine()
+	public void PimpleMedicine()
 	{
 		GameObject icon1 = Make("icon1"), icon2 = Make("icon2");
 		iTween.FadeTo(icon2, 0, 0);
@@ -510,7 +510,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J43_PimpleRemoval()
+	public void PimpleRemoval()
 	{
 		GameObject[] spots = Spots("munden", "munden1", "munden2");
 		Sprite scar = Sprite();
@@ -528,7 +528,7 @@ public class ToolTests : Game
 	}
 
 	[Fact]
-	public void J44_Microscope()
+	public void Microscope()
 	{
 		GameObject lens = Make("kinhnup"), slide = Make("ban_vikhuan", null, false), glass = Make("kinh_vikhuan");
 		GameObject mask = Spot("vikhuan", null, 3);
